@@ -37,12 +37,14 @@ public class PauseScript : MonoBehaviour
     public void Steuerung()
     {
         // Needs a LevelAuswahll in the scene, otherwise FindObjectOfType returns null and this
-        // throws; timeScale stays 0 after loading.
+        // throws; timeScale carries over to the loaded scene, so time runs again first.
+        Time.timeScale = 1;
         FindObjectOfType<LevelAuswahll>().SteuerungÖffnen();
     }
 
     public void OptionenÖffnen()
     {
+        Time.timeScale = 1;
         FindObjectOfType<LevelAuswahll>().OptionenLaden();
     }
 }
