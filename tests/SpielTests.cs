@@ -75,6 +75,8 @@ public class SpielTests
         Assert.DoesNotContain("Pause", Spielstart.Eingabe("GameFrotsetzen"));
         Spielen("StartGame", "Escape", "Steuerung", "Back", "StartGame", "");
         Assert.True(Würfel.z > 0);
+        Spielen("StartGame", "Escape", "OptionenÖffnen", "Back", "StartGame", "");
+        Assert.True(Würfel.z > 0);
     }
 
     [Fact]
